@@ -784,7 +784,7 @@ namespace MyProject
                     string sql = "update 题库 set 音频=? where id=?";
                     MyMc.getsqlcom(sql, Path.GetFileName(ofd.FileName), id_timu);
                     txt_yingping.Text = Path.GetFileName(ofd.FileName);
-                    dt.Rows[rowIndex]["音频"] = txt_yingping.Text;
+                    dtTemp.Rows[rowIndex]["音频"] = txt_yingping.Text;
                 }
             }
             catch (Exception er)
@@ -809,7 +809,7 @@ namespace MyProject
             string sql = "update 题库 set 音频='' where id=" + id_timu.ToString();
             MyMc.getsqlcom(sql);
             txt_yingping.Text = "";
-            dt.Rows[rowIndex]["音频"] = "";
+            dtTemp.Rows[rowIndex]["音频"] = "";
         }
 
         private void btn_play_Click(object sender, EventArgs e)
@@ -893,7 +893,7 @@ namespace MyProject
                     string sql = "update 题库 set 视频=? where id=?";
                     MyMc.getsqlcom(sql, Path.GetFileName(ofd.FileName), id_timu);
                     txt_shiping.Text = Path.GetFileName(ofd.FileName);
-                    dt.Rows[rowIndex]["视频"] = txt_shiping.Text;
+                    dtTemp.Rows[rowIndex]["视频"] = txt_shiping.Text;
                 }
             }
             catch (Exception er)
@@ -916,7 +916,7 @@ namespace MyProject
             string sql = "update 题库 set 视频='' where id=" + id_timu.ToString();
             MyMc.getsqlcom(sql);
             txt_shiping.Text = "";
-            dt.Rows[rowIndex]["视频"] = "";
+            dtTemp.Rows[rowIndex]["视频"] = "";
         }
 
         private void btn_playsp_Click(object sender, EventArgs e)
