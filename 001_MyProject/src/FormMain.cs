@@ -19,7 +19,7 @@ namespace MyProject
         public FormMain()
         {
             Text = "题库管理";
-            Size = new System.Drawing.Size(1150, 620);
+            Size = new System.Drawing.Size(1200, 700);
             //TitleManage 的视频播放以 Parent.Parent.Parent 为主窗体，所以放在 SplitContainer 的右边
             SplitContainer split = new SplitContainer();
             split.Dock = DockStyle.Fill;
