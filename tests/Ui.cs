@@ -34,6 +34,7 @@ namespace MyProject.Tests
         protected Ui()
         {
             System.IO.File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "quiz.db"));
+            RemoveMediaFolders();
             Main = new FormMain();
             Tm = Main.titleManage1;
             Main.Show();
@@ -46,6 +47,19 @@ namespace MyProject.Tests
             timer.Stop();
             Main.Close();
             Main.Dispose();
+            RemoveMediaFolders();
+        }
+
+        // TitleManage keeps media beside the running exe, which is the test host here.
+        static void RemoveMediaFolders()
+        {
+            foreach (string dir in new[] { "音乐", "视频" })
+            {
+                if (Directory.Exists(Path.Combine(Application.StartupPath, dir)))
+                {
+                    Directory.Delete(Path.Combine(Application.StartupPath, dir), true);
+                }
+            }
         }
 
         void Answer(object sender, EventArgs e)
@@ -65,8 +79,9 @@ namespace MyProject.Tests
                 }
                 else if (OnDialog != null && f.Tag == null)
                 {
+                    // Run outside the tick, so that the dialogs it opens are answered too.
                     f.Tag = "answered";
-                    OnDialog(f);
+                    f.BeginInvoke((Action)(() => OnDialog(f)));
                 }
             }
         }
