@@ -10,13 +10,6 @@ namespace MyProject.Tests
     /// <summary>Image, audio and video of a question; the winmm stand-in plays them silently.</summary>
     public class MediaTests : Ui
     {
-        static string Temp(string name)
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "quiz-media");
-            Directory.CreateDirectory(dir);
-            return Path.Combine(dir, name);
-        }
-
         string Column(string column, int id)
         {
             return Db.getDataTable("select " + column + " from 题库 where id=?", id).Rows[0][0].ToString();

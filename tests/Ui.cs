@@ -74,7 +74,15 @@ namespace MyProject.Tests
                 else if (f.GetType().Namespace == "System.Windows.Forms")
                 {
                     // Mono's own file dialog: type the name into its file box and press its accept button.
-                    All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = File;
+                    // Any other (a MessageBox) is noted and closed.
+                    ComboBox box = All(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (box == null)
+                    {
+                        Msgs.Add(f.Text);
+                        f.Close();
+                        continue;
+                    }
+                    box.Text = File;
                     ((Button)f.AcceptButton).PerformClick();
                 }
                 else if (OnDialog != null && f.Tag == null)
@@ -89,6 +97,14 @@ namespace MyProject.Tests
         protected static IEnumerable<Control> All(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        protected static string Temp(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "quiz-tests");
+            Directory.CreateDirectory(dir);
+            System.IO.File.Delete(Path.Combine(dir, name));
+            return Path.Combine(dir, name);
         }
 
         protected T Find<T>(string name) where T : Control
