@@ -30,11 +30,11 @@ namespace Paway.Windows.Forms
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             if (type == 2)
             {
-                Button cancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
+                Button cancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel, TabIndex = 1 };
                 buttons.Controls.Add(cancel);
                 CancelButton = cancel;
             }
-            Button ok = new Button { Text = "确定", DialogResult = DialogResult.OK };
+            Button ok = new Button { Text = "确定", DialogResult = DialogResult.OK, TabIndex = 0 };
             buttons.Controls.Add(ok);
             AcceptButton = ok;
             Controls.Add(new Label { Text = text, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
