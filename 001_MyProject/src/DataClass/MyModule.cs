@@ -32,7 +32,8 @@ namespace DataClass
         public DataTable getDataTable(string sql, params object[] values)
         {
             using (SqliteConnection conn = Open())
-            using (SqliteDataAdapter da = new SqliteDataAdapter(Command(conn, sql, values)))
+            using (SqliteCommand cmd = Command(conn, sql, values))
+            using (SqliteDataAdapter da = new SqliteDataAdapter(cmd))
             {
                 DataTable dt = new DataTable();
                 da.Fill(dt);
