@@ -20,7 +20,6 @@ namespace MyProject
         protected MyModule MyMc = new MyModule();
         protected ComboBox cmb_part = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Left = 80, Top = 15, Width = 180 };
         protected ComboBox cmb_child = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Left = 80, Top = 50, Width = 180 };
-        private DataTable dtPart;
 
         protected PartForm(string title, string button, string partname, string childpartname)
         {
@@ -34,14 +33,14 @@ namespace MyProject
             btn_ok.Click += (s, e) => Ok();
             Controls.AddRange(new Control[] { cmb_part, cmb_child, btn_ok });
 
-            dtPart = MyMc.getDataTable("select 环节名称,名称 from 系统设置");
+            DataRow[] rows = MyMc.getDataTable("select 环节名称,名称 from 系统设置").Rows.Cast<DataRow>().ToArray();
             cmb_part.SelectedIndexChanged += (s, e) =>
             {
                 cmb_child.Items.Clear();
-                cmb_child.Items.AddRange(dtPart.Select("环节名称='" + cmb_part.Text.Replace("'", "''") + "'").Select(r => r["名称"]).ToArray());
+                cmb_child.Items.AddRange(rows.Where(r => r["环节名称"].ToString() == cmb_part.Text).Select(r => r["名称"]).ToArray());
                 cmb_child.SelectedIndex = cmb_child.Items.Count > 0 ? 0 : -1;
             };
-            cmb_part.Items.AddRange(dtPart.Rows.Cast<DataRow>().Select(r => r["环节名称"].ToString()).Distinct().ToArray());
+            cmb_part.Items.AddRange(rows.Select(r => r["环节名称"].ToString()).Distinct().ToArray());
             if (partname != null)
             {
                 cmb_part.Text = partname;
