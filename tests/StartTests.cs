@@ -40,10 +40,14 @@ namespace MyProject.Tests
             Assert.Equal(new[] { "甲:5", "乙:7" }, tv.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text + ":" + n.Tag));
             Assert.Empty(tv.Nodes[1].Nodes);
 
-            // A second row for a round without sub-rounds stops the tree with a message.
+            // A second row for a round without sub-rounds adds nothing, and the rows after it still do.
             dt.Rows.Add("9", "风险题", "再一个");
-            MyProjectPublicClass.CreateTree(dt, new TreeView());
-            Assert.Single(Msgs);
+            dt.Rows.Add("10", "必答题", "丙");
+            tv = new TreeView();
+            MyProjectPublicClass.CreateTree(dt, tv);
+            Assert.Empty(Msgs);
+            Assert.Equal(new[] { "必答题:5", "风险题:6" }, tv.Nodes.Cast<TreeNode>().Select(n => n.Text + ":" + n.Tag));
+            Assert.Equal(new[] { "甲", "乙", "丙" }, tv.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
         }
 
         [Fact]

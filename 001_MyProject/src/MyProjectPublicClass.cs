@@ -72,13 +72,13 @@ namespace MyProject
                                 rootNode.Nodes.Add(childNode);
                             }
                             }
-                            else
+                            // A stage without sub-stages is one node: a second row with its
+                            // name reuses that node and adds nothing.
+                            else if (lst.IndexOfKey(fatherestr) == -1)
                             {
                                 rootNode = new TreeNode();   //创建树形节点   
                                 rootNode.Text = dt.Rows[i]["环节名称"].ToString();  //节点显示字符
                                 rootNode.Tag = dt.Rows[i]["ID"].ToString();    //读取节点数据ID
-                                // A second row with this stage name makes Add throw; the catch
-                                // then shows the message and the remaining rows are not added.
                                 lst.Add(dt.Rows[i]["环节名称"].ToString(), rootNode); //加入环节名称到SortedList中
                                 rootNode.ImageIndex = 1;
                                 treeView.Nodes.Add(rootNode);   //创建根节点
