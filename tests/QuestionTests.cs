@@ -108,6 +108,23 @@ namespace MyProject.Tests
         }
 
         [Fact]
+        public void EditSavesTheEditedRowAndPagingBackShowsIt()
+        {
+            Insert("风险题", "风险题", 101);
+            Select("风险题", "风险题");
+            Row(0);
+            Tool("修改");
+            Find<TextBox>("txt_timu").Text = "改过的题";
+            Row(2);
+            Assert.Equal("正在编辑题目，不能选择其它题目！", Msgs.Last());
+            Tool("保存");
+            Assert.Equal(new[] { "改过的题", "题目2", "题目3" }, Titles().Take(3));
+            Click("btn_down");
+            Click("btn_up");
+            Assert.Equal(new[] { "改过的题", "题目2", "题目3" }, Titles().Take(3));
+        }
+
+        [Fact]
         public void SaveChecksTitleNumberAndTheAnsweringDeviceAnswer()
         {
             Select("必答题", "答题器必答");

@@ -481,7 +481,7 @@ namespace MyProject
                 jingyong(true);//禁用所有的控件
                 // An add reloads from the database so the new row appears with its generated ID,
                 // then moves to the last page. An update does not reload, because updatasql
-                // patches the page table in place.
+                // patches the page table and dt in place.
                 if (biaoshi == 2)
                 {
                     InitDataGrid();
@@ -543,9 +543,9 @@ namespace MyProject
         {
             try
             {
-                // The page table row is found by the grid's current row, while the database row is
-                // found by id_timu from the last selection.
-                int index = dataGridView2.CurrentRow.Index;
+                // The page table row and the database row are both those of the last selection,
+                // rowIndex and id_timu, even where a click moved the grid's current row meanwhile.
+                int index = rowIndex;
                 string sql = " update 题库 set 题目类型=?,分类=?,序号=?, 题目=?, 答案=?  where id =?";
                 // The database gets the encrypted text. The page table below gets plain text,
                 // matching what the grid shows after decryption.
@@ -553,6 +553,11 @@ namespace MyProject
                 dtTemp.Rows[index]["序号"] = this.txt_num.Text.ToString();
                 dtTemp.Rows[index]["题目"] = this.txt_timu.Text.ToString();
                 dtTemp.Rows[index]["答案"] = this.txt_daan.Text.ToString();
+                // The full table dt gets the same values, so paging back shows the edit. Page rows
+                // start at row pageSize * (pageCurrent - 1) of dt.
+                dt.Rows[pageSize * (pageCurrent - 1) + index]["序号"] = this.txt_num.Text.ToString();
+                dt.Rows[pageSize * (pageCurrent - 1) + index]["题目"] = this.txt_timu.Text.ToString();
+                dt.Rows[pageSize * (pageCurrent - 1) + index]["答案"] = this.txt_daan.Text.ToString();
                 Frm_msg.show("提示!", "更新成功!", 1);
                 return true;
             }
