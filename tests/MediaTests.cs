@@ -78,19 +78,19 @@ namespace MyProject.Tests
         }
 
         [Fact]
-        public void VideoOnPageTwoIsStoredForItsQuestionPlayedAndReset()
+        public void MediaOnPageTwoIsStoredForItsQuestionKeptWhenPagingPlayedAndReset()
         {
             Insert("风险题", "风险题", 102);
             Select("风险题", "风险题");
             Click("btn_down");
+            Row(0);
             File = Temp("片段.mp4");
             System.IO.File.WriteAllBytes(File, new byte[64]);
-            Row(0);
             Click("btn_addsp");
-            Assert.Equal("片段.mp4", Column("视频", 101));
-            Row(1);
-            Row(0);
-            Assert.Equal("片段.mp4", Find<TextBox>("txt_shiping").Text);
+            File = Temp("铃声.wav");
+            System.IO.File.WriteAllBytes(File, new byte[64]);
+            Click("btn_addyp");
+            Assert.Equal(new[] { "片段.mp4", "铃声.wav" }, new[] { Column("视频", 101), Column("音频", 101) });
 
             Form video = null;
             OnDialog = f => { video = f; f.Close(); };
@@ -100,15 +100,19 @@ namespace MyProject.Tests
 
             Click("btn_up");
             Row(0);
-            Assert.Equal("", Find<TextBox>("txt_shiping").Text);
-
-            Select("必答题", "个人必答");
-            Select("风险题", "风险题");
+            Assert.Equal(new[] { "", "" }, new[] { Find<TextBox>("txt_shiping").Text, Find<TextBox>("txt_yingping").Text });
             Click("btn_down");
             Row(0);
+            Assert.Equal(new[] { "片段.mp4", "铃声.wav" }, new[] { Find<TextBox>("txt_shiping").Text, Find<TextBox>("txt_yingping").Text });
+
             Click("btn_resetsp");
+            Click("btn_resetyp");
             Assert.False(System.IO.File.Exists(Path.Combine(Application.StartupPath, "视频", "片段.mp4")));
-            Assert.Equal("", Column("视频", 101));
+            Assert.Equal(new[] { "", "" }, new[] { Column("视频", 101), Column("音频", 101) });
+            Click("btn_up");
+            Click("btn_down");
+            Row(0);
+            Assert.Equal(new[] { "", "" }, new[] { Find<TextBox>("txt_shiping").Text, Find<TextBox>("txt_yingping").Text });
         }
 
         [Fact]

@@ -790,6 +790,7 @@ namespace MyProject
                     MyMc.getsqlcom(sql, Path.GetFileName(ofd.FileName), id_timu);
                     txt_yingping.Text = Path.GetFileName(ofd.FileName);
                     dtTemp.Rows[rowIndex]["音频"] = txt_yingping.Text;
+                    dt.Rows[pageSize * (pageCurrent - 1) + rowIndex]["音频"] = txt_yingping.Text;
                 }
             }
             catch (Exception er)
@@ -815,6 +816,7 @@ namespace MyProject
             MyMc.getsqlcom(sql);
             txt_yingping.Text = "";
             dtTemp.Rows[rowIndex]["音频"] = "";
+            dt.Rows[pageSize * (pageCurrent - 1) + rowIndex]["音频"] = "";
         }
 
         private void btn_play_Click(object sender, EventArgs e)
@@ -899,6 +901,7 @@ namespace MyProject
                     MyMc.getsqlcom(sql, Path.GetFileName(ofd.FileName), id_timu);
                     txt_shiping.Text = Path.GetFileName(ofd.FileName);
                     dtTemp.Rows[rowIndex]["视频"] = txt_shiping.Text;
+                    dt.Rows[pageSize * (pageCurrent - 1) + rowIndex]["视频"] = txt_shiping.Text;
                 }
             }
             catch (Exception er)
@@ -922,6 +925,7 @@ namespace MyProject
             MyMc.getsqlcom(sql);
             txt_shiping.Text = "";
             dtTemp.Rows[rowIndex]["视频"] = "";
+            dt.Rows[pageSize * (pageCurrent - 1) + rowIndex]["视频"] = "";
         }
 
         private void btn_playsp_Click(object sender, EventArgs e)
