@@ -59,8 +59,16 @@ namespace MyProject.Tests
 
             Click("btn_play");
             FieldInfo audio = typeof(TitleManage).GetField("Audio", BindingFlags.NonPublic | BindingFlags.Instance);
+            AudioPlay first = (AudioPlay)audio.GetValue(Tm);
             Assert.Equal("停止", Find<Button>("btn_play").Text);
-            Assert.Equal(PlayState.Running, ((AudioPlay)audio.GetValue(Tm)).PlayState);
+            Assert.Equal(PlayState.Running, first.PlayState);
+            // Another row resets the button, and playing again closes the first player.
+            Row(1);
+            Row(0);
+            Click("btn_play");
+            Assert.Equal(PlayState.Closed, first.PlayState);
+            // 停止 closes a player that has reached its end too.
+            ((AudioPlay)audio.GetValue(Tm)).Stop();
             Click("btn_play");
             Assert.Equal("播放", Find<Button>("btn_play").Text);
             Assert.Equal(PlayState.Closed, ((AudioPlay)audio.GetValue(Tm)).PlayState);

@@ -835,6 +835,8 @@ namespace MyProject
                 }
                 //播放音频
 
+                // A player left open, when another row reset the button, is closed first.
+                if (Audio != null) Audio.Dispose();
                 AudioModel am = new AudioModel(path, System.Guid.NewGuid().ToString(), null);
                 
                 Audio = new AudioPlay(am);
@@ -844,9 +846,9 @@ namespace MyProject
             }
             else
             {
-                // Only a running player is stopped and disposed. The button text is reset either
-                // way.
-                if (Audio != null && Audio.PlayState == PlayState.Running)
+                // An open player, playing or at its end, is stopped and disposed. The button text is
+                // reset either way.
+                if (Audio != null && Audio.PlayState != PlayState.Closed)
                 {
                     Audio.Stop();
                     Audio.Closed();
