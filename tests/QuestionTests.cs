@@ -244,17 +244,19 @@ namespace MyProject.Tests
         [Fact]
         public void DeletesAllQuestionsOfTheSubRoundAfterAsking()
         {
-            Insert("必答题", "个人必答", 3);
+            Insert("必答题", "个人必答", 101);
             Insert("必答题", "答题器必答", 1);
             Select("必答题", "个人必答");
             Ok = false;
             Tool("删除所有题目");
             Assert.Equal("您确定要清空所有数据吗？", Msgs.Last());
-            Assert.Equal(3, Titles().Count);
+            Assert.Equal(100, Titles().Count);
 
             Ok = true;
             Tool("删除所有题目");
             Assert.Equal("数据删除完成！", Msgs.Last());
+            Assert.Empty(Titles());
+            Click("btn_down");
             Assert.Empty(Titles());
             Assert.Equal(1L, Db.getDataTable("select count(*) from 题库").Rows[0][0]);
         }

@@ -641,6 +641,9 @@ namespace MyProject
                 dt.Rows.Clear();
                 dataGridView2.DataSource = dt;
                 empty();
+                // The field dt is reloaded too, so paging and the media buttons no longer see the
+                // deleted rows.
+                InitDataGrid();
             }
         }
 
