@@ -298,7 +298,9 @@ namespace MyProject.Tests
             Assert.Equal("修改完成", Msgs.Last());
             Assert.Equal(new[] { "题目2", "题目2" }, Titles());
             Select("风险题", "风险题");
-            Assert.Equal(new[] { "题目2" }, Titles());
+            Assert.Equal(new[] { "题目1" }, Titles());
+            Select("必答题", "个人必答");
+            Row(1);
 
             Find<TextBox>("txt_daan").Text = "";
             Tool("修改所有题目为该题目");

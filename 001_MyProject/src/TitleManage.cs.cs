@@ -1041,9 +1041,9 @@ namespace MyProject
                 // The title is encrypted before writing, as in add and update. The answer is
                 // stored as typed.
                 timu = DataClass.EncryptStr.EncryptStr.Encrypt(timu);
-                // This statement has no where clause, so it sets the title and answer of every row
-                // in 题库, across all rounds and sub-rounds.
-                MyMc.getsqlcom("update 题库 set 题目=?,答案=?", timu, daan);
+                // Every question of this round and sub-round gets the title and answer, as 删除所有题目
+                // deletes only those.
+                MyMc.getsqlcom("update 题库 set 题目=?,答案=? where 题目类型=? and 分类=?", timu, daan, PartName, ChildPartName);
                 InitDataGrid();
                 Frm_msg.show("提示！", "修改完成", 1);
             }
