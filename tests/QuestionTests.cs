@@ -280,6 +280,15 @@ namespace MyProject.Tests
             Click("btn_search");
             Assert.Equal("没有查到有关这个题目的任何信息!", Msgs.Last());
             Assert.Equal(12, Titles().Count);
+
+            // *, % and brackets in the search text are matched as they are.
+            Db.getsqlcom("insert into 题库 (序号,题目类型,分类,题目,答案) values (13,'必答题','个人必答',?,'A')", DataClass.EncryptStr.EncryptStr.Encrypt("打九折是90%的价钱[*]"));
+            foreach (string text in new[] { "90%的", "[*]" })
+            {
+                Find<TextBox>("txt_search").Text = text;
+                Click("btn_search");
+                Assert.Equal(new[] { "打九折是90%的价钱[*]" }, Titles());
+            }
         }
 
         [Fact]

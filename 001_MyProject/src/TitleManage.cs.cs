@@ -712,8 +712,8 @@ namespace MyProject
             // over an earlier result. Matching on the encrypted database column would not work.
             InitDataGrid();
             // DataTable.Select uses its own filter syntax. The doubled quotes keep the search text
-            // inside the like pattern.
-            DataRow[] drs = dt.Select("题目 like '%" + SqlText(mystr) + "%'");
+            // inside the like pattern, and brackets make its *, %, [ and ] plain characters.
+            DataRow[] drs = dt.Select("题目 like '%" + Regex.Replace(SqlText(mystr), @"[*%\[\]]", "[$0]") + "%'");
             // With no match, the grid is left showing the full list that was just reloaded.
             if (drs.Length == 0) { Frm_msg.show("提示", "没有查到有关这个题目的任何信息!", 1); return; }
             // The field dt is replaced by the matches, so paging, export and the media handlers
