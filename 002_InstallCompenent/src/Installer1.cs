@@ -41,12 +41,12 @@ namespace InstallCompenent
             string ContentType = "text/plain";
             RegistryKey backupFileRKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(backupFilesubfix);
             // The type counts as registered only when .lls\shell\open\command exists and its
-            // default value is exactly filepath + " %1". A missing key or any other command leads
-            // to a fresh registration and a program start.
+            // default value is exactly the quoted filepath followed by "%1". A missing key or any
+            // other command leads to a fresh registration and a program start.
             if (backupFileRKey != null && backupFileRKey.OpenSubKey("shell") != null
                 && backupFileRKey.OpenSubKey("shell").OpenSubKey("open") != null
                 && backupFileRKey.OpenSubKey("shell").OpenSubKey("open").OpenSubKey("command") != null
-                && Object.Equals(backupFileRKey.OpenSubKey("shell").OpenSubKey("open").OpenSubKey("command").GetValue(""), filepath + " %1"))
+                && Object.Equals(backupFileRKey.OpenSubKey("shell").OpenSubKey("open").OpenSubKey("command").GetValue(""), "\"" + filepath + "\" \"%1\""))
             {
 
             }
@@ -65,8 +65,9 @@ namespace InstallCompenent
                 //在注册表 HKEY_CLASSES_ROOT\backupFilesubfix\shell\open\command 设置默认值 
                 backupFileRKey = backupFileRKey.CreateSubKey("shell\\open\\command");
                 // This string must stay identical to the one compared above, or every install
-                // re-registers. %1 hands the opened file's path to the program.
-                backupFileRKey.SetValue("", filepath + " %1");
+                // re-registers. %1 hands the opened file's path to the program; the quotes keep a
+                // path with spaces whole.
+                backupFileRKey.SetValue("", "\"" + filepath + "\" \"%1\"");
                 //关闭键
                 backupFileRKey.Close();
 
