@@ -671,7 +671,7 @@ namespace MyProject
             InitDataGrid();
         }
 
-        private void dataGridView4_KeyDown(object sender, KeyEventArgs e)
+        private void dataGridView2_KeyDown(object sender, KeyEventArgs e)
         {
 
             // The Delete key removes the ticked rows, not the selected row.
@@ -988,7 +988,7 @@ namespace MyProject
             InitDataGrid();
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolbtn_batch_Click(object sender, EventArgs e)
         {
             List<int> idlist = new List<int>();
             foreach (DataGridViewRow dvr in dataGridView2.Rows)
@@ -1022,7 +1022,7 @@ namespace MyProject
             }
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void toolbtn_allupdata_Click(object sender, EventArgs e)
         {
             if (Frm_msg.show("提示！", "您确定要修改所有题目为该题目吗？", 2))
             {
@@ -1117,13 +1117,13 @@ namespace MyProject
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
         private System.Windows.Forms.DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn1;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton toolbtn_batch;
         private System.Windows.Forms.DataGridViewCheckBoxColumn 是否选择;
         private System.Windows.Forms.DataGridViewTextBoxColumn ID;
         private System.Windows.Forms.DataGridViewTextBoxColumn Col_xuhao;
         private System.Windows.Forms.DataGridViewTextBoxColumn Col_timu;
         private System.Windows.Forms.DataGridViewTextBoxColumn Col_daan;
-        private System.Windows.Forms.ToolStripButton toolStripButton2;
+        private System.Windows.Forms.ToolStripButton toolbtn_allupdata;
         public System.Windows.Forms.TextBox txt_num;
 
         private void InitializeComponent()
@@ -1197,11 +1197,11 @@ namespace MyProject
             this.toolbtn_cancel = new System.Windows.Forms.ToolStripButton();
             this.toolbtn_del = new System.Windows.Forms.ToolStripButton();
             this.toolbtn_alldel = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.toolbtn_batch = new System.Windows.Forms.ToolStripButton();
             this.toolbtn_txt = new System.Windows.Forms.ToolStripButton();
             this.toolbtn_word = new System.Windows.Forms.ToolStripButton();
             this.toolbtn_excel = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
+            this.toolbtn_allupdata = new System.Windows.Forms.ToolStripButton();
             this.dataGridViewCheckBoxColumn1 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1810,7 +1810,7 @@ namespace MyProject
             this.dataGridView2.TabIndex = 0;
             this.dataGridView2.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView2_CellContentClick);
             this.dataGridView2.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView2_CellEnter);
-            this.dataGridView2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView4_KeyDown);
+            this.dataGridView2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView2_KeyDown);
             // 
             // 是否选择
             // 
@@ -1961,11 +1961,11 @@ namespace MyProject
             this.toolbtn_cancel,
             this.toolbtn_del,
             this.toolbtn_alldel,
-            this.toolStripButton1,
+            this.toolbtn_batch,
             this.toolbtn_txt,
             this.toolbtn_word,
             this.toolbtn_excel,
-            this.toolStripButton2});
+            this.toolbtn_allupdata});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(890, 25);
@@ -2028,14 +2028,14 @@ namespace MyProject
             this.toolbtn_alldel.Text = "删除所有题目";
             this.toolbtn_alldel.Click += new System.EventHandler(this.bt_data_Click);
             // 
-            // toolStripButton1
+            // toolbtn_batch
             // 
-            this.toolStripButton1.Image = Properties.Resources.刷新;
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(76, 22);
-            this.toolStripButton1.Text = "批量更新";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolbtn_batch.Image = Properties.Resources.刷新;
+            this.toolbtn_batch.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolbtn_batch.Name = "toolbtn_batch";
+            this.toolbtn_batch.Size = new System.Drawing.Size(76, 22);
+            this.toolbtn_batch.Text = "批量更新";
+            this.toolbtn_batch.Click += new System.EventHandler(this.toolbtn_batch_Click);
             // 
             // toolbtn_txt
             // 
@@ -2064,14 +2064,14 @@ namespace MyProject
             this.toolbtn_excel.Text = "导入EXCEL";
             this.toolbtn_excel.Click += new System.EventHandler(this.bt_excel_Click);
             // 
-            // toolStripButton2
+            // toolbtn_allupdata
             // 
-            this.toolStripButton2.Image = Properties.Resources.对齐方式1;
-            this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Size = new System.Drawing.Size(148, 22);
-            this.toolStripButton2.Text = "修改所有题目为该题目";
-            this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.toolbtn_allupdata.Image = Properties.Resources.对齐方式1;
+            this.toolbtn_allupdata.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolbtn_allupdata.Name = "toolbtn_allupdata";
+            this.toolbtn_allupdata.Size = new System.Drawing.Size(148, 22);
+            this.toolbtn_allupdata.Text = "修改所有题目为该题目";
+            this.toolbtn_allupdata.Click += new System.EventHandler(this.toolbtn_allupdata_Click);
             // 
             // dataGridViewCheckBoxColumn1
             // 
