@@ -332,14 +332,14 @@ namespace MyProject
             {
                 Frm_msg.show("提示！", "正在编辑题目，不能选择其它题目！", 1);
                 //元素不能被选择
-                (dataGridView2).Rows[rowIndex].Selected = true;
+                dataGridView2.Rows[rowIndex].Selected = true;
 
                 return;
             }
             xuanzhong(dataGridView2);
         }
 
-        void xuanzhong(DataGridView nn)
+        void xuanzhong(DataGridView dgv)
         {
             try
             {
@@ -348,7 +348,7 @@ namespace MyProject
 
                 #region 当前行
                 //找到所选dgv的当前行
-                this.rowIndex = nn.CurrentCell.RowIndex;
+                this.rowIndex = dgv.CurrentCell.RowIndex;
                 #endregion
 
                 if (rowIndex < 0) { return; }
@@ -545,19 +545,18 @@ namespace MyProject
             {
                 // The page table row and the database row are both those of the last selection,
                 // rowIndex and id_timu, even where a click moved the grid's current row meanwhile.
-                int index = rowIndex;
                 string sql = " update 题库 set 题目类型=?,分类=?,序号=?, 题目=?, 答案=?  where id =?";
                 // The database gets the encrypted text. The page table below gets plain text,
                 // matching what the grid shows after decryption.
                 MyMc.getsqlcom(sql, PartName, ChildPartName, this.txt_num.Text, DataClass.EncryptStr.EncryptStr.Encrypt(this.txt_timu.Text.ToString()),this.txt_daan.Text, id_timu);
-                dtTemp.Rows[index]["序号"] = this.txt_num.Text.ToString();
-                dtTemp.Rows[index]["题目"] = this.txt_timu.Text.ToString();
-                dtTemp.Rows[index]["答案"] = this.txt_daan.Text.ToString();
+                dtTemp.Rows[rowIndex]["序号"] = this.txt_num.Text.ToString();
+                dtTemp.Rows[rowIndex]["题目"] = this.txt_timu.Text.ToString();
+                dtTemp.Rows[rowIndex]["答案"] = this.txt_daan.Text.ToString();
                 // The full table dt gets the same values, so paging back shows the edit. Page rows
                 // start at row pageSize * (pageCurrent - 1) of dt.
-                dt.Rows[pageSize * (pageCurrent - 1) + index]["序号"] = this.txt_num.Text.ToString();
-                dt.Rows[pageSize * (pageCurrent - 1) + index]["题目"] = this.txt_timu.Text.ToString();
-                dt.Rows[pageSize * (pageCurrent - 1) + index]["答案"] = this.txt_daan.Text.ToString();
+                dt.Rows[pageSize * (pageCurrent - 1) + rowIndex]["序号"] = this.txt_num.Text.ToString();
+                dt.Rows[pageSize * (pageCurrent - 1) + rowIndex]["题目"] = this.txt_timu.Text.ToString();
+                dt.Rows[pageSize * (pageCurrent - 1) + rowIndex]["答案"] = this.txt_daan.Text.ToString();
                 Frm_msg.show("提示!", "更新成功!", 1);
                 return true;
             }
