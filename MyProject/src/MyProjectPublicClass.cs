@@ -28,25 +28,25 @@ namespace MyProject
                 // that node.
                 SortedList lst = new SortedList();
                 TreeNode rootNode;
-                string fatherestr = "";
+                string partName = "";
                 if (dt.Rows.Count > 0)
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         
-                        fatherestr = dt.Rows[i]["环节名称"].ToString();
+                        partName = dt.Rows[i]["环节名称"].ToString();
                         // Rows with an empty stage name are skipped.
-                        if(!string.IsNullOrEmpty(fatherestr))
+                        if(!string.IsNullOrEmpty(partName))
                         {
-                            bool yrow;
+                            bool hasChildPart;
                             // Single quotes are doubled so a name containing one stays inside the
                             // SQL literal.
-                            new DataClass.MyModule().getnumsql("select 子环节 from 环节设置 where 名称='"+fatherestr.Replace("'", "''")+"'",out yrow);
-                            if( yrow )
+                            new DataClass.MyModule().getnumsql("select 子环节 from 环节设置 where 名称='"+partName.Replace("'", "''")+"'",out hasChildPart);
+                            if( hasChildPart )
                             {
-                            if (lst.IndexOfKey(fatherestr) != -1)   //判断环节名称是否存在SortedList中
+                            if (lst.IndexOfKey(partName) != -1)   //判断环节名称是否存在SortedList中
                             {
-                                TreeNode tn = (TreeNode)lst.GetByIndex(lst.IndexOfKey(fatherestr));
+                                TreeNode tn = (TreeNode)lst.GetByIndex(lst.IndexOfKey(partName));
 
                                 TreeNode childNode = new TreeNode();    //创建当前节点
                                 childNode.Text = dt.Rows[i]["名称"].ToString();
@@ -74,7 +74,7 @@ namespace MyProject
                             }
                             // A stage without sub-stages is one node: a second row with its
                             // name reuses that node and adds nothing.
-                            else if (lst.IndexOfKey(fatherestr) == -1)
+                            else if (lst.IndexOfKey(partName) == -1)
                             {
                                 rootNode = new TreeNode();   //创建树形节点   
                                 rootNode.Text = dt.Rows[i]["环节名称"].ToString();  //节点显示字符
